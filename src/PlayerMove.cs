@@ -34,8 +34,6 @@ public class PlayerMove : MonoBehaviour
         {
             // Holding a key moves ten times per second, e.g. 2 units or 300 degrees of turn.
             timeleft = 0.1f;
-            Vector3 TransPos = this.transform.position;
-            Vector3 TransRotate = this.transform.localEulerAngles;
             if (Input.GetKey("up"))
             {
                 this.transform.position = this.transform.position + this.transform.forward * 0.2f;
@@ -72,9 +70,8 @@ public class PlayerMove : MonoBehaviour
         screenImage.Apply();
         byte[] Pngbytes = screenImage.EncodeToPNG();
         DestroyImmediate(screenImage);
-        DateTime dateTime = DateTime.Now;
         // Milliseconds keep names distinct for shots 0.1 seconds apart.
-        string timeName = dateTime.ToString("yyyyMMdd_HHmmssfff");
+        string timeName = DateTime.Now.ToString("yyyyMMdd_HHmmssfff");
         // Relative to the working directory; the folder is not created here.
         File.WriteAllBytes(V + timeName + ".png", Pngbytes);
     }
