@@ -23,7 +23,7 @@ public class PlayerMove : MonoBehaviour
         Main();
     }
 
-    private const string V = "./unity_maze_data/";
+    private const string ScreenShotFolder = "./unity_maze_data/";
 
     void Main()
     {
@@ -73,6 +73,6 @@ public class PlayerMove : MonoBehaviour
         // Milliseconds keep names distinct for shots 0.1 seconds apart.
         string timeName = DateTime.Now.ToString("yyyyMMdd_HHmmssfff");
         // Relative to the working directory; the folder is not created here.
-        File.WriteAllBytes(V + timeName + ".png", Pngbytes);
+        File.WriteAllBytes(ScreenShotFolder + timeName + ".png", Pngbytes);
     }
 }
